@@ -190,6 +190,9 @@ namespace Watch_Dog
                     }
                 }
             }
+            // The pass is over: a device that never answered must not leave the single probe on,
+            // or a later Recheck reply would be dropped as one from another device.
+            this.singleScan = false;
             this.Cursor = Cursors.Default;
         }
 
