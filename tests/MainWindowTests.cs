@@ -23,11 +23,7 @@ namespace Watch_Dog.Tests
         [Test]
         public void ListeningMarksAnsweringDevicesOnlineAndSilentOnesOfflineAndLogsTheChanges()
         {
-            Sql("INSERT INTO t_DeviceList VALUES(?, ?, ?, ?)", 1, 10, "Hall", true);
-            Sql("INSERT INTO t_DeviceList VALUES(?, ?, ?, ?)", 1, 12, "Garage", true);
-            frmMain main = Show(new frmMain());
-
-            Click(main, "tlsStart");
+            frmMain main = ListenToHallAndGarage();
             Click(main, "tlsStop");
 
             DataGridView grid = Get<DataGridView>(main, "dgvDeviceList");
@@ -42,10 +38,7 @@ namespace Watch_Dog.Tests
         [Test]
         public void RecheckAfterAPassWithASilentDeviceFindsAnAnsweringOneAndWarnsOfTheSilentOne()
         {
-            Sql("INSERT INTO t_DeviceList VALUES(?, ?, ?, ?)", 1, 10, "Hall", true);
-            Sql("INSERT INTO t_DeviceList VALUES(?, ?, ?, ?)", 1, 12, "Garage", true);
-            frmMain main = Show(new frmMain());
-            Click(main, "tlsStart");
+            frmMain main = ListenToHallAndGarage();
             DataGridView grid = Get<DataGridView>(main, "dgvDeviceList");
 
             ClickLink(grid, 0);
@@ -55,6 +48,19 @@ namespace Watch_Dog.Tests
             ClickLink(grid, 1);
             Assert.AreEqual(2, grid.Rows[1].Cells["colStatus_Value"].Value);
             Click(main, "tlsStop");
+        }
+
+        /// <summary>
+        /// Lists Hall (1/10), which the stand-in answers for, and Garage (1/12), which nothing
+        /// answers for, and starts listening, which runs one scan pass.
+        /// </summary>
+        private frmMain ListenToHallAndGarage()
+        {
+            Sql("INSERT INTO t_DeviceList VALUES(?, ?, ?, ?)", 1, 10, "Hall", true);
+            Sql("INSERT INTO t_DeviceList VALUES(?, ?, ?, ?)", 1, 12, "Garage", true);
+            frmMain main = Show(new frmMain());
+            Click(main, "tlsStart");
+            return main;
         }
 
         [Test]
