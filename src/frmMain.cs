@@ -49,10 +49,12 @@ namespace Watch_Dog
             {
                 // Only changes to the hidden status column are logged, and only after
                 // InitDeviceList has finished, because isLoading stays true while rows are filled.
-                // A status set again to the same value raises no change event, so only transitions
-                // reach the database.
-                if (e.RowIndex != -1 && this.dgvDeviceList.Columns[e.ColumnIndex].Name == "colStatus_Value")
+                // The status last logged is kept in the cell's Tag: Mono raises this event also when
+                // a status is set again to the same value, and only transitions reach the database.
+                if (e.RowIndex != -1 && this.dgvDeviceList.Columns[e.ColumnIndex].Name == "colStatus_Value" &&
+                    !this.dgvDeviceList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.Equals(this.dgvDeviceList.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag))
                 {
+                    this.dgvDeviceList.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag = this.dgvDeviceList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                     this.Log(
                         (byte)this.dgvDeviceList.Rows[e.RowIndex].Cells["colSubnetID"].Value,
                         (byte)this.dgvDeviceList.Rows[e.RowIndex].Cells["colDeviceID"].Value,

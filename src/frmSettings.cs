@@ -28,7 +28,8 @@ namespace Watch_Dog
                 if (e.RowIndex != -1 &&
                     e.ColumnIndex == dgvDeviceList.Columns.Count - 1)
                 {
-                    dgvDeviceList.Rows.RemoveAt(e.RowIndex);
+                    // Removed once the click is handled: Mono's grid reads the clicked cell again after this.
+                    BeginInvoke((MethodInvoker)delegate { dgvDeviceList.Rows.RemoveAt(e.RowIndex); });
                 }
             }
         }
@@ -148,6 +149,7 @@ namespace Watch_Dog
                     dgvDeviceList.Rows[dgvDeviceList.Rows.Count - 1].Cells["colSubnetID"].Value = dr["fSubnetID"];
                     dgvDeviceList.Rows[dgvDeviceList.Rows.Count - 1].Cells["colDeviceID"].Value = dr["fDeviceID"];
                     dgvDeviceList.Rows[dgvDeviceList.Rows.Count - 1].Cells["colRemark"].Value = dr["fRemark"];
+                    dgvDeviceList.Rows[dgvDeviceList.Rows.Count - 1].Cells["colRemove"].Value = "Remove";
                 }
             }
         }
@@ -192,6 +194,7 @@ namespace Watch_Dog
                         
                         v = v.Trim();
                         dgvDeviceList.Rows[dgvDeviceList.Rows.Count - 1].Cells["colRemark"].Value = v;
+                        dgvDeviceList.Rows[dgvDeviceList.Rows.Count - 1].Cells["colRemove"].Value = "Remove";
                     }
                     break;
             }

@@ -24,6 +24,7 @@ namespace Watch_Dog.Tests
         public void ListeningMarksAnsweringDevicesOnlineAndSilentOnesOfflineAndLogsTheChanges()
         {
             frmMain main = ListenToHallAndGarage();
+            Click(main, "tlsInspectAll");
             Click(main, "tlsStop");
 
             DataGridView grid = Get<DataGridView>(main, "dgvDeviceList");

@@ -16,8 +16,8 @@ namespace Watch_Dog.Tests
 
             DataGridView grid = Get<DataGridView>(settings, "dgvDeviceList");
             Assert.AreEqual(2, grid.Rows.Count);
-            Assert.AreEqual(new object[] { false, (byte)1, (byte)10, "Front door", null }, Values(grid.Rows[0]));
-            Assert.AreEqual(new object[] { true, (byte)1, (byte)11, "Kitchen", null }, Values(grid.Rows[1]));
+            Assert.AreEqual(new object[] { false, (byte)1, (byte)10, "Front door", "Remove" }, Values(grid.Rows[0]));
+            Assert.AreEqual(new object[] { true, (byte)1, (byte)11, "Kitchen", "Remove" }, Values(grid.Rows[1]));
         }
 
         [Test]
@@ -32,7 +32,7 @@ namespace Watch_Dog.Tests
 
             DataGridView grid = Get<DataGridView>(settings, "dgvDeviceList");
             Assert.AreEqual(1, grid.Rows.Count);
-            Assert.AreEqual(new object[] { true, (byte)1, (byte)11, "Kitchen", null }, Values(grid.Rows[0]));
+            Assert.AreEqual(new object[] { true, (byte)1, (byte)11, "Kitchen", "Remove" }, Values(grid.Rows[0]));
         }
 
         [Test]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -245,12 +246,15 @@ namespace Watch_Dog.Tests
         }
 
         /// <summary>
-        /// Left-clicks the link in the last column of a grid row.
+        /// Left-clicks the link in the last column of a grid row, as a user does: through the
+        /// grid's own mouse click handling, at the middle of the cell.
         /// </summary>
         protected static void ClickLink(DataGridView grid, int row)
         {
-            DataGridViewCellMouseEventArgs click = new DataGridViewCellMouseEventArgs(grid.Columns.Count - 1, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Count - 1, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            typeof(DataGridView).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            Application.DoEvents();
         }
 
         protected static T Show<T>(T form) where T : Form
