@@ -71,12 +71,14 @@ namespace Watch_Dog
             frmPassword f = new frmPassword(Variable.PasswordType.FormClose);
             if (f.ShowDialog() == DialogResult.OK)
             {
+                this.nyiApplication.Visible = false;
                 Application.ExitThread();
             }
             else
             {
                 e.Cancel = true;
             }
+            f.Dispose();
         }
 
         private void tmrAlarm_Tick(object sender, EventArgs e)
