@@ -34,6 +34,8 @@ namespace Watch_Dog
             udpClient = new UdpClient();
             udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             udpClient.EnableBroadcast = true;
+            // A receive that never returns can keep Mono from ending the receiving thread at exit.
+            udpClient.Client.ReceiveTimeout = 1000;
             udpClient.Client.Bind(new IPEndPoint(IPAddress.Any, Variable.CONST_DEFAULT_UDP_PORT));
 
             Thread thread = new Thread(Receive);
