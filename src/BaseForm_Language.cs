@@ -140,11 +140,10 @@ namespace Watch_Dog
         {
             if (cbo.Tag == null || cbo.Tag.ToString() != "Smart Home")
             {
-                // The ORDER BY in the sub-select does not fix the order of the outer rows, so item
-                // order follows whatever order the database returns.
-                sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language +
-                    " AND fMessageCode IN (SELECT fMessageCode FROM t_Language_Item WHERE fFormName = '" + this.Name +
-                    "' AND fControlName = '" + cbo.Name + "' ORDER BY fIndex)";
+                // Items come in their stored fIndex order, so a stored fIndex is the item's position.
+                sql = "SELECT m.fMessage FROM t_Language_Message AS m, t_Language_Item AS i WHERE m.fMessageCode = i.fMessageCode" +
+                    " AND m.fLanguage = " + Variable.language + " AND i.fFormName = '" + this.Name +
+                    "' AND i.fControlName = '" + cbo.Name + "' ORDER BY i.fIndex";
                 DataTable messages = DB.ExecuteDataTable(sql, DB.ConnectType.ct_OLE);
 
                 // Items are cleared even when no translations are found. That leaves the combo box

@@ -33,8 +33,8 @@ namespace Watch_Dog
         private static DataTable dt;
         private static DataRow dr;
         /// <summary>
-        /// Set only by the OLE branch of Open(ConnectType). The SQL overloads never touch it, so it
-        /// says nothing about the SQL Server connection.
+        /// Set by the OLE branch of Open(ConnectType) and cleared by that of Close. The SQL overloads
+        /// never touch it, so it says nothing about the SQL Server connection.
         /// </summary>
         public static bool isOpen = false;
         public static string connectionString
@@ -224,6 +224,7 @@ namespace Watch_Dog
                 {
                     case ConnectType.ct_OLE: if (oleConnection.State == ConnectionState.Closed) { }
                                              else { oleConnection.Close(); }
+                                             isOpen = false;
                                              break;
                     case ConnectType.ct_SQL: if (sqlConnection.State == ConnectionState.Closed) { }
                                              else { sqlConnection.Close(); }

@@ -93,10 +93,7 @@ namespace Watch_Dog
 
                 if ((intval >= minVal) && (intval <= maxVal))
                 {
-                    // This assignment is provisional. The checks below decide whether realVal or
-                    // resVal is returned.
-                    resVal = realVal;
-
+                    // The checks below decide whether realVal or resVal is returned.
                     if (arr1 != null)
                     {
                         foreach (string s in arr1)

@@ -148,12 +148,12 @@ namespace Watch_Dog
                 }
                 else if (item.GetType() == typeof(ComboBox))
                 {
-                    foreach (string combo in ((ComboBox)item).Items)
+                    foreach (object combo in ((ComboBox)item).Items)
                     {
                     }
 
                     // A combo box's item list is rebuilt as a whole rather than taking a single
-                    // Text.
+                    // Text. A data-bound one, such as this window's language list, keeps its items.
                     SetControlText(frm, item as ComboBox);
                 }
                 else
@@ -296,9 +296,9 @@ namespace Watch_Dog
 
         private void SetControlText(Form frm, ComboBox cbo) //切换ComboBox语言。
         {
-            if (cbo.Tag == null || cbo.Tag.ToString() != "Smart Home")
+            if (cbo.DataSource == null && (cbo.Tag == null || cbo.Tag.ToString() != "Smart Home"))
             {
-                this.sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language.ToString() + " AND fMessageCode IN (SELECT fMessageCode FROM t_Language_Item WHERE fFormName = '" + frm.Name + "' AND fControlName = '" + cbo.Name + "' ORDER BY fIndex)";
+                this.sql = "SELECT m.fMessage FROM t_Language_Message AS m, t_Language_Item AS i WHERE m.fMessageCode = i.fMessageCode AND m.fLanguage = " + Variable.language.ToString() + " AND i.fFormName = '" + frm.Name + "' AND i.fControlName = '" + cbo.Name + "' ORDER BY i.fIndex";
                 DataTable dtbl = DB.ExecuteDataTable(sql, DB.ConnectType.ct_OLE);
 
                 // Items are cleared first. If no messages are found, the combo box is left empty

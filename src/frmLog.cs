@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Watch_Dog
@@ -50,92 +51,103 @@ namespace Watch_Dog
 
                     Microsoft.Office.Interop.Excel.Workbooks workBooks = excelApp.Workbooks;
                     Microsoft.Office.Interop.Excel.Workbook workBook = workBooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
-                    Microsoft.Office.Interop.Excel.Worksheet workSheet = workBook.Sheets[1];
-                    workSheet.Name = "System Log";
-
-                    // The header over the serial number column is left blank on purpose, while the
-                    // grid itself shows "SN".
-                    workSheet.Range["A1"].Value = "";
-                    workSheet.Range["B1"].Value = "Subnet ID";
-                    workSheet.Range["C1"].Value = "Device ID";
-                    workSheet.Range["D1"].Value = "Date";
-                    workSheet.Range["E1"].Value = "Information";
-
-                    workSheet.Range["A1"].Font.Bold = true;
-                    workSheet.Range["B1"].Font.Bold = true;
-                    workSheet.Range["C1"].Font.Bold = true;
-                    workSheet.Range["D1"].Font.Bold = true;
-                    workSheet.Range["E1"].Font.Bold = true;
-
-                    workSheet.Range["A1"].Font.Size = 12;
-                    workSheet.Range["B1"].Font.Size = 12;
-                    workSheet.Range["C1"].Font.Size = 12;
-                    workSheet.Range["D1"].Font.Size = 12;
-                    workSheet.Range["E1"].Font.Size = 12;
-
-                    workSheet.Range["A1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    workSheet.Range["B1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    workSheet.Range["C1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    workSheet.Range["D1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    workSheet.Range["E1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-
-                    tlsProgress.Value = 0;
-                    tlsProgress.Maximum = dgvLog.Rows.Count;
-                    tlsProgress.Visible = true;
-
-                    for (int i = 0; i < dgvLog.Rows.Count; i++)
+                    try
                     {
-                        // Pumping messages on each row keeps the progress bar and scrolling
-                        // visible during a long export. Because the toolbar buttons are disabled
-                        // above, re-entering export, filter, clear or close through the toolbar is
-                        // blocked meanwhile.
-                        Application.DoEvents();
+                        Microsoft.Office.Interop.Excel.Worksheet workSheet = workBook.Sheets[1];
+                        workSheet.Name = "System Log";
 
-                        dgvLog.FirstDisplayedScrollingRowIndex = i;
-                        dgvLog.Rows[i].Selected = true;
-                        tlsProgress.Value = i + 1;
+                        // The header over the serial number column is left blank on purpose, while the
+                        // grid itself shows "SN".
+                        workSheet.Range["A1"].Value = "";
+                        workSheet.Range["B1"].Value = "Subnet ID";
+                        workSheet.Range["C1"].Value = "Device ID";
+                        workSheet.Range["D1"].Value = "Date";
+                        workSheet.Range["E1"].Value = "Information";
 
-                        // Data starts at worksheet row 2 because row 1 holds the headers, so grid
-                        // row i goes to sheet row 2 + i. Every cell is written as a string, and a
-                        // null cell value would throw at ToString().
-                        workSheet.Cells[2 + i, 1] = dgvLog.Rows[i].Cells["colSN"].Value.ToString();
-                        workSheet.Cells[2 + i, 2] = dgvLog.Rows[i].Cells["colSubnetID"].Value.ToString();
-                        workSheet.Cells[2 + i, 3] = dgvLog.Rows[i].Cells["colDeviceID"].Value.ToString();
-                        workSheet.Cells[2 + i, 4] = dgvLog.Rows[i].Cells["colDate"].Value.ToString();
-                        workSheet.Cells[2 + i, 5] = dgvLog.Rows[i].Cells["colInformation"].Value.ToString();
+                        workSheet.Range["A1"].Font.Bold = true;
+                        workSheet.Range["B1"].Font.Bold = true;
+                        workSheet.Range["C1"].Font.Bold = true;
+                        workSheet.Range["D1"].Font.Bold = true;
+                        workSheet.Range["E1"].Font.Bold = true;
 
-                        workSheet.Range["A" + (2 + i).ToString()].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                        workSheet.Range["B" + (2 + i).ToString()].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                        workSheet.Range["C" + (2 + i).ToString()].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                        workSheet.Range["D" + (2 + i).ToString()].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                        workSheet.Range["D" + (2 + i).ToString()].NumberFormat = "yyyy/MM/dd HH:mm:ss";
+                        workSheet.Range["A1"].Font.Size = 12;
+                        workSheet.Range["B1"].Font.Size = 12;
+                        workSheet.Range["C1"].Font.Size = 12;
+                        workSheet.Range["D1"].Font.Size = 12;
+                        workSheet.Range["E1"].Font.Size = 12;
 
-                        workSheet.Range["A" + (2 + i).ToString()].Font.Color = dgvLog.Rows[i].DefaultCellStyle.ForeColor;
-                        workSheet.Range["B" + (2 + i).ToString()].Font.Color = dgvLog.Rows[i].DefaultCellStyle.ForeColor;
-                        workSheet.Range["C" + (2 + i).ToString()].Font.Color = dgvLog.Rows[i].DefaultCellStyle.ForeColor;
-                        workSheet.Range["D" + (2 + i).ToString()].Font.Color = dgvLog.Rows[i].DefaultCellStyle.ForeColor;
-                        workSheet.Range["E" + (2 + i).ToString()].Font.Color = dgvLog.Rows[i].DefaultCellStyle.ForeColor;
+                        workSheet.Range["A1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                        workSheet.Range["B1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                        workSheet.Range["C1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                        workSheet.Range["D1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                        workSheet.Range["E1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
 
-                        // Autofit runs once per row on every column, which adds to the export time
-                        // as the row count grows.
-                        workSheet.Range["A" + (2 + i).ToString()].EntireColumn.AutoFit();
-                        workSheet.Range["B" + (2 + i).ToString()].EntireColumn.AutoFit();
-                        workSheet.Range["C" + (2 + i).ToString()].EntireColumn.AutoFit();
-                        workSheet.Range["D" + (2 + i).ToString()].EntireColumn.AutoFit();
-                        workSheet.Range["E" + (2 + i).ToString()].EntireColumn.AutoFit();
+                        tlsProgress.Value = 0;
+                        tlsProgress.Maximum = dgvLog.Rows.Count;
+                        tlsProgress.Visible = true;
+
+                        for (int i = 0; i < dgvLog.Rows.Count; i++)
+                        {
+                            // Pumping messages on each row keeps the progress bar and scrolling
+                            // visible during a long export. Because the toolbar buttons are disabled
+                            // above, re-entering export, filter, clear or close through the toolbar is
+                            // blocked meanwhile.
+                            Application.DoEvents();
+
+                            dgvLog.FirstDisplayedScrollingRowIndex = i;
+                            dgvLog.Rows[i].Selected = true;
+                            tlsProgress.Value = i + 1;
+
+                            // Data starts at worksheet row 2 because row 1 holds the headers, so grid
+                            // row i goes to sheet row 2 + i. Every cell is written as a string, and a
+                            // null cell value would throw at ToString().
+                            workSheet.Cells[2 + i, 1] = dgvLog.Rows[i].Cells["colSN"].Value.ToString();
+                            workSheet.Cells[2 + i, 2] = dgvLog.Rows[i].Cells["colSubnetID"].Value.ToString();
+                            workSheet.Cells[2 + i, 3] = dgvLog.Rows[i].Cells["colDeviceID"].Value.ToString();
+                            workSheet.Cells[2 + i, 4] = dgvLog.Rows[i].Cells["colDate"].Value.ToString();
+                            workSheet.Cells[2 + i, 5] = dgvLog.Rows[i].Cells["colInformation"].Value.ToString();
+
+                            workSheet.Range["A" + (2 + i).ToString()].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                            workSheet.Range["B" + (2 + i).ToString()].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                            workSheet.Range["C" + (2 + i).ToString()].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                            workSheet.Range["D" + (2 + i).ToString()].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                            workSheet.Range["D" + (2 + i).ToString()].NumberFormat = "yyyy/MM/dd HH:mm:ss";
+
+                            workSheet.Range["A" + (2 + i).ToString()].Font.Color = ColorTranslator.ToOle(dgvLog.Rows[i].DefaultCellStyle.ForeColor);
+                            workSheet.Range["B" + (2 + i).ToString()].Font.Color = ColorTranslator.ToOle(dgvLog.Rows[i].DefaultCellStyle.ForeColor);
+                            workSheet.Range["C" + (2 + i).ToString()].Font.Color = ColorTranslator.ToOle(dgvLog.Rows[i].DefaultCellStyle.ForeColor);
+                            workSheet.Range["D" + (2 + i).ToString()].Font.Color = ColorTranslator.ToOle(dgvLog.Rows[i].DefaultCellStyle.ForeColor);
+                            workSheet.Range["E" + (2 + i).ToString()].Font.Color = ColorTranslator.ToOle(dgvLog.Rows[i].DefaultCellStyle.ForeColor);
+
+                            // Autofit runs once per row on every column, which adds to the export time
+                            // as the row count grows.
+                            workSheet.Range["A" + (2 + i).ToString()].EntireColumn.AutoFit();
+                            workSheet.Range["B" + (2 + i).ToString()].EntireColumn.AutoFit();
+                            workSheet.Range["C" + (2 + i).ToString()].EntireColumn.AutoFit();
+                            workSheet.Range["D" + (2 + i).ToString()].EntireColumn.AutoFit();
+                            workSheet.Range["E" + (2 + i).ToString()].EntireColumn.AutoFit();
+                        }
+
+                        // The extension picked in the dialog becomes part of the file name passed
+                        // here, and the file format follows the picked filter.
+                        workSheet.SaveAs(dlg.FileName, (dlg.FilterIndex == 1) ? Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8 : Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook);
                     }
+                    catch
+                    {
+                        // A failed export quits the hidden Excel instead of leaving it running.
+                        excelApp.Quit();
+                        throw;
+                    }
+                    finally
+                    {
+                        tlsProgress.Visible = false;
+                        this.Cursor = Cursors.Default;
 
-                    // The extension picked in the dialog becomes part of the file name passed
-                    // here.
-                    workSheet.SaveAs(dlg.FileName);
-
-                    tlsProgress.Visible = false;
-                    this.Cursor = Cursors.Default;
-
-                    tlsFilter.Enabled = true;
-                    tlsExport.Enabled = true;
-                    tlsClear.Enabled = true;
-                    tlsExit.Enabled = true;
+                        tlsFilter.Enabled = true;
+                        tlsExport.Enabled = true;
+                        tlsClear.Enabled = true;
+                        tlsExit.Enabled = true;
+                    }
 
                     // Answering Yes leaves Excel running and makes it visible for the user.
                     // Answering No closes the workbook and quits Excel.
@@ -304,10 +316,10 @@ namespace Watch_Dog
                     MessageBox.Show("Start date can not be greater than end date!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // Dates are written inline between # delimiters using the current culture's
-                // DateTime.ToString(). The range is inclusive on both ends, which is why Today
-                // uses 00:00:00 and 23:59:59.
-                this.sql += "AND fDate BETWEEN #" + dtDateFrom.Value.ToString() + "# AND #" + dtDateTo.Value.ToString() + "# ";
+                // Dates are written inline between # delimiters, year first whatever the culture,
+                // which the database reads the same way everywhere. The range is inclusive on both
+                // ends, which is why Today uses 00:00:00 and 23:59:59.
+                this.sql += "AND fDate BETWEEN #" + dtDateFrom.Value.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture) + "# AND #" + dtDateTo.Value.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture) + "# ";
             }
             #endregion
 

@@ -45,36 +45,50 @@ namespace Watch_Dog
             //保存數據
             sql = "DELETE FROM t_DeviceList";
             // The table is wiped and rebuilt from the grid so that it mirrors the grid exactly.
-            // Saving an empty grid leaves the table empty.
-            DB.ExecuteNonQuery(sql, DB.ConnectType.ct_OLE);
-
-            if (dgvDeviceList.Rows.Count > 0)
+            // Saving an empty grid leaves the table empty. It is done in one transaction, so a row
+            // that fails leaves the stored list as it was, and no success is shown.
+            bool saved = false;
+            DB.ExecuteNonQuery("BEGIN TRANSACTION", DB.ConnectType.ct_OLE);
+            try
             {
-                this.Cursor = Cursors.WaitCursor;
-                Application.DoEvents();
+                DB.ExecuteNonQuery(sql, DB.ConnectType.ct_OLE);
 
-                foreach (DataGridViewRow dgvr in dgvDeviceList.Rows)
+                if (dgvDeviceList.Rows.Count > 0)
                 {
-                    // Scrolling to and selecting each row as it is written shows the save progress
-                    // to the user.
-                    dgvDeviceList.FirstDisplayedScrollingRowIndex = dgvr.Index;
-                    dgvr.Selected = true;
+                    this.Cursor = Cursors.WaitCursor;
+                    Application.DoEvents();
 
-                    // Subnet and device IDs go in unquoted as numbers. Single quotes in the remark
-                    // are doubled so the SQL string literal stays closed. Values follow the
-                    // table's column order.
-                    sql = "INSERT INTO t_DeviceList VALUES(" +
-                        dgvr.Cells["colSubnetID"].Value.ToString() + ", " +
-                        dgvr.Cells["colDeviceID"].Value.ToString() + ", '" +
-                        dgvr.Cells["colRemark"].Value.ToString().Replace("'", "''") + "', " +
-                        ((bool)dgvr.Cells["colIsValid"].Value ? "1" : "0") + ")";
-                    DB.ExecuteNonQuery(sql, DB.ConnectType.ct_OLE);
+                    foreach (DataGridViewRow dgvr in dgvDeviceList.Rows)
+                    {
+                        // Scrolling to and selecting each row as it is written shows the save progress
+                        // to the user.
+                        dgvDeviceList.FirstDisplayedScrollingRowIndex = dgvr.Index;
+                        dgvr.Selected = true;
 
-                    // A 50 ms pause is taken per row, so 100 rows take about 5 seconds.
-                    Function.Delay(50, false);
+                        // Subnet and device IDs go in unquoted as numbers. Single quotes in the remark
+                        // are doubled so the SQL string literal stays closed. Values follow the
+                        // table's column order.
+                        sql = "INSERT INTO t_DeviceList VALUES(" +
+                            dgvr.Cells["colSubnetID"].Value.ToString() + ", " +
+                            dgvr.Cells["colDeviceID"].Value.ToString() + ", '" +
+                            dgvr.Cells["colRemark"].Value.ToString().Replace("'", "''") + "', " +
+                            ((bool)dgvr.Cells["colIsValid"].Value ? "1" : "0") + ")";
+                        // ExecuteNonQuery has already shown the error of a row that is not written.
+                        if (DB.ExecuteNonQuery(sql, DB.ConnectType.ct_OLE) != 1)
+                        {
+                            return;
+                        }
+
+                        // A 50 ms pause is taken per row, so 100 rows take about 5 seconds.
+                        Function.Delay(50, false);
+                    }
                 }
-
+                saved = true;
+            }
+            finally
+            {
                 this.Cursor = Cursors.Default;
+                DB.ExecuteNonQuery(saved ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION", DB.ConnectType.ct_OLE);
             }
 
             MessageBox.Show("Data saved successfully!", "Information",
@@ -93,10 +107,11 @@ namespace Watch_Dog
         private void tlsScan_Click(object sender, EventArgs e)
         {
             // 手動掃描在線設備
-            if (tlsSubnetID.Text.Trim() != "" && tlsDeviceID.Text.Trim() != "")
+            // An empty box, non-numeric text or a value above 255 sends no scan.
+            byte subnetID, deviceID;
+            if (Byte.TryParse(tlsSubnetID.Text.Trim(), out subnetID) && Byte.TryParse(tlsDeviceID.Text.Trim(), out deviceID))
             {
-                // Byte.Parse throws on non-numeric text or on values above 255.
-                Function.Scan_DeviceOnline(Byte.Parse(tlsSubnetID.Text.Trim()), Byte.Parse(tlsDeviceID.Text.Trim()));
+                Function.Scan_DeviceOnline(subnetID, deviceID);
             }
         }
 

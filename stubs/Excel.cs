@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Excel: Excel is a host program that does not run here and
 // there is no COM. Only the members that frmLog's export calls are here. A worksheet keeps every
 // value written into its cells, and SaveAs writes its used rows to the file, one line each, cells
-// separated by tabs, row 1 first. Formatting is accepted and changes nothing.
+// separated by tabs, row 1 first. Formatting and the file format are accepted and change nothing.
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -16,6 +16,12 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlWBATemplate
     {
         xlWBATWorksheet
+    }
+
+    public enum XlFileFormat
+    {
+        xlExcel8,
+        xlOpenXMLWorkbook
     }
 
     public class Application
@@ -81,7 +87,7 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Range(this, 0, 0); }
         }
 
-        public void SaveAs(string fileName)
+        public void SaveAs(string fileName, object fileFormat)
         {
             int rows = 0, columns = 0;
             foreach (KeyValuePair<int, Dictionary<int, object>> row in cells)

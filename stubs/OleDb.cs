@@ -2,8 +2,9 @@
 // do not run here: Mono's OleDb throws "OleDb is not implemented". Compiled into Watch_Dog.exe,
 // these types take the place of System.Data's (warning CS0436). They hold only the members that
 // DB.cs calls and hand every call on to SQLite through Mono.Data.Sqlite: the database is the file
-// named by the connection string's Data Source, which is an SQLite file. Jet's #date# literals
-// become parameters holding the date as 'yyyy/MM/dd HH:mm:ss', the form of t_Log.fDate.
+// named by the connection string's Data Source, which is an SQLite file. Jet's #date# literals,
+// read as Jet reads them (month first, whatever the culture), become parameters holding the date
+// as 'yyyy/MM/dd HH:mm:ss', the form of t_Log.fDate.
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -60,7 +61,8 @@ namespace System.Data.OleDb
                     return m.Value;
                 }
                 string name = "@jetdate" + command.Parameters.Count;
-                command.Parameters.Add(new SqliteParameter(name, DateTime.Parse(m.Groups[1].Value).ToString("yyyy/MM/dd HH:mm:ss")));
+                DateTime date = DateTime.Parse(m.Groups[1].Value, Globalization.CultureInfo.InvariantCulture);
+                command.Parameters.Add(new SqliteParameter(name, date.ToString("yyyy/MM/dd HH:mm:ss", Globalization.CultureInfo.InvariantCulture)));
                 return name;
             });
             return command;

@@ -47,13 +47,42 @@ namespace Watch_Dog.Tests
                 Click(editor, "btnSave");
             }), Message("Data saved successfully!", "OK"), On<frmLanguageSettings>(editor => editor.Close()));
 
-            typeof(BaseForm_Language).GetMethod("BaseForm_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(log, new object[] { log, new KeyEventArgs(Keys.F12 | Keys.Control | Keys.Shift | Keys.Alt) });
+            OpenEditor(log);
 
             CollectionAssert.IsSubsetOf(new[] { "frmLog", "colDate", "lblFilter", "btnToday", "groupBox1" }, listed);
             Assert.AreEqual("Show the filter", Get<Label>(log, "lblFilter").Text);
             Assert.AreEqual("Show the filter", Sql("SELECT fMessage FROM t_Language_Message WHERE fLanguage = ? AND fMessageCode = " +
                 "(SELECT fMessageCode FROM t_Language_Form WHERE fFormName = ? AND fControlName = ?)", 0, "frmLog", "lblFilter").Rows[0][0]);
+        }
+
+        [Test]
+        public void ComboBoxItemsFollowTheirStoredIndexOnOpeningAndAfterTheEditor()
+        {
+            // The messages are stored in the reverse order of their items.
+            Sql("INSERT INTO t_Language_Message VALUES(?, ?, ?)", 0, "TEST-B", "Second");
+            Sql("INSERT INTO t_Language_Message VALUES(?, ?, ?)", 0, "TEST-A", "First");
+            Sql("INSERT INTO t_Language_Item VALUES(?, ?, ?, ?, ?)", "frmLog", "cboTest", 0, "TEST-A", false);
+            Sql("INSERT INTO t_Language_Item VALUES(?, ?, ?, ?, ?)", "frmLog", "cboTest", 1, "TEST-B", true);
+            frmLog log = new frmLog();
+            ComboBox combo = new ComboBox { Name = "cboTest" };
+            log.Controls.Add(combo);
+            Show(log);
+            Assert.AreEqual(new[] { "First", "Second" }, combo.Items.Cast<string>().ToArray());
+            Assert.AreEqual("Second", combo.SelectedItem);
+
+            Expect(On<frmLanguageSettings>(editor => editor.Close()));
+            OpenEditor(log);
+            Assert.AreEqual(new[] { "First", "Second" }, combo.Items.Cast<string>().ToArray());
+            Assert.AreEqual("Second", combo.SelectedItem);
+        }
+
+        /// <summary>
+        /// Presses Ctrl+Shift+Alt+F12 in the window.
+        /// </summary>
+        private static void OpenEditor(Form window)
+        {
+            typeof(BaseForm_Language).GetMethod("BaseForm_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(window, new object[] { window, new KeyEventArgs(Keys.F12 | Keys.Control | Keys.Shift | Keys.Alt) });
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Watch_Dog.Tests
     [TestFixture]
     public class LogTests : FormTest
     {
-        [Test]
+        [Test, SetCulture("en-GB")]
         public void DateFilterListsOnlyItsRangeAndRefusesAStartAfterTheEnd()
         {
             Log(1, 10, false, "2026/12/10 23:59:59");
@@ -57,6 +57,15 @@ namespace Watch_Dog.Tests
                 "1\tN/A\tN/A\t2026/12/11 08:00:00\tThe server is listening",
                 "2\t1\t10\t2026/12/11 08:00:03\tThe device is online",
                 "3\t1\t11\t2026/12/11 08:00:05\tThe device is offline" }, File.ReadAllLines(file));
+
+            // A file that another program holds open fails the export, and the window is usable again.
+            using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Expect(SaveAs(file), Message("\"" + file + "\" already exists", "OK"));
+                Assert.Throws<IOException>(() => Click(log, "tlsExport"));
+            }
+            Assert.IsTrue(Get<ToolStripButton>(log, "tlsExport").Enabled);
+            Assert.AreEqual(Cursors.Default, log.Cursor);
         }
 
         [Test]

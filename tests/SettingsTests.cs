@@ -25,6 +25,8 @@ namespace Watch_Dog.Tests
         {
             frmSettings settings = Show(new frmSettings());
             Get<ToolStripTextBox>(settings, "tlsSubnetID").Text = "1";
+            Get<ToolStripTextBox>(settings, "tlsDeviceID").Text = "256";
+            Click(settings, "tlsScan");
             Get<ToolStripTextBox>(settings, "tlsDeviceID").Text = "11";
 
             Click(settings, "tlsScan");
@@ -44,6 +46,10 @@ namespace Watch_Dog.Tests
             ClickLink(Get<DataGridView>(settings, "dgvDeviceList"), 1);
 
             Expect(Message("Data saved successfully!", "OK"));
+            Click(settings, "tlsSave");
+            // A row that the database refuses, here a remark holding a NUL, keeps the saved list.
+            Get<DataGridView>(settings, "dgvDeviceList").Rows[0].Cells["colRemark"].Value = "Hall\0";
+            Expect(Message("SQLite error", "OK"));
             Click(settings, "tlsSave");
             settings.Close();
             frmMain main = Show(new frmMain());
