@@ -10,7 +10,7 @@ namespace Watch_Dog
 {
     /// <summary>
     /// The bus link: one UDP socket on CONST_DEFAULT_UDP_PORT. A frame is the sender's IPv4
-    /// address, "HDLMIRACLE", 0xAA 0xAA, then from CONST_START_POS_OF_UDP_RACKETS the packet:
+    /// address, "HDLMIRACLE", 0xAA 0xAA, then from CONST_START_POS_OF_UDP_PACKETS the packet:
     /// length, source subnet and device, device type, operate code, target subnet and device, the
     /// additional bytes and a CRC-16 over the packet up to the last additional byte.
     /// </summary>
@@ -96,7 +96,7 @@ namespace Watch_Dog
             frame[14] = 0xAA;
             frame[15] = 0xAA;
 
-            int p = Variable.CONST_START_POS_OF_UDP_RACKETS;
+            int p = Variable.CONST_START_POS_OF_UDP_PACKETS;
             frame[p] = (byte)(11 + lenOfAddtional);
             frame[p + 1] = subnetID;
             frame[p + 2] = deviceID;
@@ -124,7 +124,7 @@ namespace Watch_Dog
         /// </summary>
         public static byte[] CheckFrame(byte[] frame)
         {
-            int p = Variable.CONST_START_POS_OF_UDP_RACKETS;
+            int p = Variable.CONST_START_POS_OF_UDP_PACKETS;
             if (frame.Length < Variable.CONST_MIN_LEN_OF_UDP || Encoding.ASCII.GetString(frame, 4, 10) != "HDLMIRACLE" ||
                 frame[14] != 0xAA || frame[15] != 0xAA || frame[p] < 11 || p + frame[p] > frame.Length)
             {

@@ -23,7 +23,7 @@ namespace Watch_Dog
         public const Byte CONST_SELF_DEVICE_TYPE_L = 238;
 
         public const Int32 CONST_MIN_LEN_OF_UDP = 27;
-        public const Byte CONST_START_POS_OF_UDP_RACKETS = 16;
+        public const Byte CONST_START_POS_OF_UDP_PACKETS = 16;
         public const Int32 CONST_DELAYTIME_SCAN_ONLINE_DEVICES = 5000;
 
         public static DataTable dtKeyFunction = null;
