@@ -446,17 +446,17 @@ namespace Watch_Dog
             {
                 for (int i = bmp.Height - 1; i >= 0; i--)
                 {
-                    Color colnor = bmp.GetPixel(j, i);
-                    int nGun = 0;
-                    int iColor = colnor.ToArgb();
+                    Color color = bmp.GetPixel(j, i);
+                    int rgb565 = 0;
+                    int iColor = color.ToArgb();
                     // Keeps the top 5 bits of red, 6 of green and 5 of blue. Example: pure red
                     // 0xFF0000 gives 0xF800, stored as bytes 00 F8.
-                    nGun = ((iColor >> 19) & 0x1F) << 11;
-                    nGun += ((iColor >> 10) & 0x3F) << 5;
-                    nGun += ((iColor >> 3) & 0x1F);
+                    rgb565 = ((iColor >> 19) & 0x1F) << 11;
+                    rgb565 += ((iColor >> 10) & 0x3F) << 5;
+                    rgb565 += ((iColor >> 3) & 0x1F);
 
-                    Image[k] = Convert.ToByte(nGun & 0x00FF);
-                    Image[k + 1] = Convert.ToByte((nGun >> 8) & 0x00FF);
+                    Image[k] = Convert.ToByte(rgb565 & 0x00FF);
+                    Image[k + 1] = Convert.ToByte((rgb565 >> 8) & 0x00FF);
                     k = k + 2;
                 }
             }
