@@ -45,8 +45,8 @@ namespace Watch_Dog
             base.BaseInit();
 
             sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language +
-                " AND fMessageCode = (SELECT fMessageCode FROM t_Language_Form WHERE fFormName = '" + this.Name.ToString() +
-                "' AND fControlName = '" + this.Name.ToString() + "')";
+                " AND fMessageCode = (SELECT fMessageCode FROM t_Language_Form WHERE fFormName = '" + this.Name +
+                "' AND fControlName = '" + this.Name + "')";
             this.Text = DB.ExecuteString(sql, DB.ConnectType.ct_OLE);
 
             InitLanguage(this);

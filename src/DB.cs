@@ -387,7 +387,7 @@ namespace Watch_Dog
         {
             try
             {
-                return (ExecuteInt(sql, ct) == 1) ? true : false;
+                return ExecuteInt(sql, ct) == 1;
             }
             catch (Exception e)
             {

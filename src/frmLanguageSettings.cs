@@ -435,7 +435,7 @@ namespace Watch_Dog
         {
             foreach (Form frm in Application.OpenForms)
             {
-                this.sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language.ToString() + " AND fMessageCode = (SELECT fMessageCode FROM t_Language_Form WHERE fFormName = '" + frm.Name.ToString() + "' AND fControlName = '" + frm.Name.ToString() + "')";
+                this.sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language.ToString() + " AND fMessageCode = (SELECT fMessageCode FROM t_Language_Form WHERE fFormName = '" + frm.Name + "' AND fControlName = '" + frm.Name + "')";
                 frm.Text = DB.ExecuteString(sql, DB.ConnectType.ct_OLE);
 
                 // The title is set before the controls, so a window with no title mapping still

@@ -58,7 +58,7 @@ namespace Watch_Dog
                     this.Log(
                         (byte)this.dgvDeviceList.Rows[e.RowIndex].Cells["colSubnetID"].Value,
                         (byte)this.dgvDeviceList.Rows[e.RowIndex].Cells["colDeviceID"].Value,
-                        (byte.Parse(this.dgvDeviceList.Rows[e.RowIndex].Cells["colStatus_Value"].Value.ToString()) == (byte)0x01) ? true : false
+                        byte.Parse(this.dgvDeviceList.Rows[e.RowIndex].Cells["colStatus_Value"].Value.ToString()) == 0x01
                     );
                 }
             }
