@@ -398,9 +398,9 @@ namespace Watch_Dog
         {
             if (e.Button == MouseButtons.Right)
             {
-                // Column 6 is colDefaultText_Form. A right-click on a data row copies its
-                // translation to the clipboard. A header click has RowIndex -1 and is ignored.
-                if (e.RowIndex != -1 && e.ColumnIndex == 6)
+                // A right-click on a data row's translation copies it to the clipboard. A header
+                // click has RowIndex -1 and is ignored.
+                if (e.RowIndex != -1 && e.ColumnIndex == this.colDefaultText_Form.Index)
                 {
                     // A null or blank translation clears the clipboard instead of copying
                     // whitespace.
