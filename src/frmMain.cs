@@ -276,6 +276,7 @@ namespace Watch_Dog
 		{
             frmSettings f = new frmSettings();
             f.ShowDialog();
+            f.Dispose();
             this.InitDeviceList();
             this.ShowLog("The device list is refreshed");
 		}
